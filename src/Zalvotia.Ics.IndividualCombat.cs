@@ -1,4 +1,3 @@
-using Volo.Abp.Data;
 
 namespace Zalvotia.Ics.IndividualCombat;
 

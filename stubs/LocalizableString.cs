@@ -1,0 +1,27 @@
+// Stand-in for Volo.Abp.Localization's LocalizableString.
+using System;
+using Microsoft.Extensions.Localization;
+
+namespace Volo.Abp.Localization;
+
+public class LocalizableString
+{
+    private readonly Type _resourceType;
+    private readonly string _name;
+
+    private LocalizableString(Type resourceType, string name)
+    {
+        _resourceType = resourceType;
+        _name = name;
+    }
+
+    public static LocalizableString Create<TResource>(string name)
+    {
+        return new LocalizableString(typeof(TResource), name);
+    }
+
+    public LocalizedString Localize(IStringLocalizerFactory factory)
+    {
+        return factory.Create(_resourceType)[_name];
+    }
+}
