@@ -1,5 +1,9 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.Domain;
 using Volo.Abp.Modularity;
+using Zalvotia.Ics.IndividualCombat.EntityFrameworkCore;
 
 namespace Zalvotia.Ics.IndividualCombat;
 
@@ -12,5 +16,9 @@ namespace Zalvotia.Ics.IndividualCombat;
 )]
 public class IndividualCombatDomainModule : AbpModule
 {
-    
+    public override void ConfigureServices(ServiceConfigurationContext context)
+    {
+        var connectionString = context.Services.GetConfiguration().GetConnectionString(IndividualCombatDbProperties.ConnectionStringName);
+        context.Services.AddDbContext<IndividualCombatDbContext>(options => options.UseSqlite(connectionString));
+    }
 }
