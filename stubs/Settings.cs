@@ -21,16 +21,27 @@ public interface ISettingDefinitionContext
     void Add(params SettingDefinition[] definitions);
 }
 
-public class SettingDefinition(string name, string? defaultValue, LocalizableString displayName,
-    LocalizableString description, bool isVisibleToClients, bool isInherited, bool isEncrypted)
+public class SettingDefinition
 {
-    public string Name { get; } = name;
-    public string? DefaultValue { get; } = defaultValue;
-    public LocalizableString DisplayName { get; } = displayName;
-    public LocalizableString Description { get; } = description;
-    public bool IsVisibleToClients { get; } = isVisibleToClients;
-    public bool IsInherited { get; } = isInherited;
-    public bool IsEncrypted { get; } = isEncrypted;
+    public string Name { get; }
+    public string? DefaultValue { get; }
+    public LocalizableString DisplayName { get; }
+    public LocalizableString Description { get; }
+    public bool IsVisibleToClients { get; }
+    public bool IsInherited { get; }
+    public bool IsEncrypted { get; }
+
+    public SettingDefinition(string name, string? defaultValue, LocalizableString displayName,
+        LocalizableString description, bool isVisibleToClients, bool isInherited, bool isEncrypted)
+    {
+        Name = name;
+        DefaultValue = defaultValue;
+        DisplayName = displayName;
+        Description = description;
+        IsVisibleToClients = isVisibleToClients;
+        IsInherited = isInherited;
+        IsEncrypted = isEncrypted;
+    }
 }
 
 public interface ISettingDefinitionManager

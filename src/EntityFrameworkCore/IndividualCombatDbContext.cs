@@ -3,8 +3,13 @@ using Zalvotia.Ics.IndividualCombat.Records;
 
 namespace Zalvotia.Ics.IndividualCombat.EntityFrameworkCore;
 
-public class IndividualCombatDbContext(DbContextOptions<IndividualCombatDbContext> options) : DbContext(options)
+public class IndividualCombatDbContext : DbContext
 {
+    public IndividualCombatDbContext(DbContextOptions<IndividualCombatDbContext> options)
+        : base(options)
+    {
+    }
+
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
         modelBuilder.Entity<IndividualCombatPosition>(b =>
